@@ -41,8 +41,8 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 	{
 
 
-		// The loop runs again only when case 1 rolls an event whose flag is already set, so it
-		// keeps rolling until it gets an event not yet seen.
+		// The loop runs again when case 1 rolls an event whose flag is already set, so it keeps
+		// rolling until it gets an event not yet seen, and when case 5 rolls 6 to 9.
 		bRepetir = true;
 		while(bRepetir)
 		{
@@ -198,8 +198,7 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					oOpciones.sOpcion3 = "3 .- Pides raite.";
 					oOpciones.iEscenaOpcion1 = 1;
 					oOpciones.iEscenaOpcion2 = 2;
-					// iEscenaOpcion3 is not set here, so a third choice keeps the value from the
-					// previous scene.
+					oOpciones.iEscenaOpcion3 = 5;
 					oOpciones.iEscenaActual = 4;
 					oOpciones.iSonidoReproducir = 7;
 					bRepetir = false;
@@ -212,6 +211,7 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					oOpciones.sOpcion3 = "3 .- Pides raite.";
 					oOpciones.iEscenaOpcion1 = 1;
 					oOpciones.iEscenaOpcion2 = 2;
+					oOpciones.iEscenaOpcion3 = 5;
 					oOpciones.iEscenaActual = 5;
 					oOpciones.iSonidoReproducir = 8;
 					bRepetir = false;
@@ -222,10 +222,9 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					oOpciones.sOpcion1 = "1 .- Te pones a bailar";
 					oOpciones.sOpcion2 = "2 .- Vas a comer tacos.";
 					oOpciones.sOpcion3 = "3 .- Sigues tu camino al estadio.";
-					// Choices 1 and 2 point to scene codes 1 and 2 while the text describes
-					// dancing and tacos.
-					oOpciones.iEscenaOpcion1 = 1;
-					oOpciones.iEscenaOpcion2 = 2;
+					oOpciones.iEscenaOpcion1 = 6;
+					oOpciones.iEscenaOpcion2 = 7;
+					oOpciones.iEscenaOpcion3 = 8;
 					oOpciones.iEscenaActual = 7;
 					oOpciones.iSonidoReproducir = 9;
 					bRepetir = false;
@@ -275,8 +274,7 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					bRepetir = false;
 				}
 				break;
-			// Rolls 6 to 9 match no branch, so the previous scene's contents are returned
-			// unchanged.
+			// Rolls 6 to 9 match no branch and leave bRepetir set, so the loop rolls again.
 			case 5:	iTemp = Random.Range(0, 10);
 				if(iTemp < 2)
 				{
