@@ -42,16 +42,17 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 
 
 		// The loop runs again when case 1 rolls an event whose flag is already set, so it keeps
-		// rolling until it gets an event not yet seen, and when case 5 rolls 6 to 9.
+		// rolling until it gets an event not yet seen (once crash and robbery have both happened,
+		// the bus not stopping may repeat), and when case 5 rolls 6 to 9.
 		bRepetir = true;
 		while(bRepetir)
 		{
 			int iTemp;
 			switch (iOpcion)
 			{
-			// Random.Range with ints excludes the upper bound, so iTemp is 0 to 7.
-			case 1:	iTemp = Random.Range(0, 8);
-				// Rolls 0, 1 and 2 (three of eight) give the crash that still reaches the centre.
+			// Random.Range with ints excludes the upper bound, so iTemp is 0 to 9.
+			case 1:	iTemp = Random.Range(0, 10);
+				// Rolls 0, 1 and 2 (three of ten) give the crash that still reaches the centre.
 				if(iTemp <= 2)
 				{
 					if(!bChoco)
@@ -120,10 +121,10 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 
 				}
 				
-				else if(iTemp > 4 && iTemp <= 6)
+				else if(iTemp > 8)
 				{
 
-					if(!bNoSeParo)
+					if(!bNoSeParo || (bChoco && bAsaltaron))
 					{
 						oOpciones.sDescripcionEscenario = "El camion no se paro. \n¿Que decides hacer?.";
 						oOpciones.sOpcion1 = "1 .- Decides irte caminando";
@@ -325,11 +326,12 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					oOpciones.sDescripcionEscenario = "La gente al verte bailar te da dinero y te haces rico. \nCompras un lambogini para ir a disfrutar del juego \nen tu nuevo palco.";
 					oOpciones.sOpcion1 = "1 .- Para Jugar de Nuevo";
 					oOpciones.sOpcion2 = "2 .- Para Salir al Menu.";
-					// An empty third option leaves the third label blank; a third tap reuses the
-					// previous scene's code.
+					// An empty third option leaves the third label blank; code 0 makes a third tap
+					// keep this scene.
 					oOpciones.sOpcion3 = "";
 					oOpciones.iEscenaOpcion1 = 9;
 					oOpciones.iEscenaOpcion2 = 10;
+					oOpciones.iEscenaOpcion3 = 0;
 					oOpciones.iEscenaActual = 12;
 					oOpciones.iSonidoReproducir = 16;
 					bRepetir = false;
@@ -342,6 +344,7 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					oOpciones.sOpcion3 = "";
 					oOpciones.iEscenaOpcion1 = 9;
 					oOpciones.iEscenaOpcion2 = 10;
+					oOpciones.iEscenaOpcion3 = 0;
 					oOpciones.iEscenaActual = 13;
 					oOpciones.iSonidoReproducir = 17;
 					bRepetir = false;
@@ -357,6 +360,7 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					oOpciones.sOpcion3 = "";
 					oOpciones.iEscenaOpcion1 = 9;
 					oOpciones.iEscenaOpcion2 = 10;
+					oOpciones.iEscenaOpcion3 = 0;
 					oOpciones.iEscenaActual = 9;
 					oOpciones.iSonidoReproducir = 18;
 					bRepetir = false;
@@ -369,6 +373,7 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					oOpciones.sOpcion3 = "";
 					oOpciones.iEscenaOpcion1 = 9;
 					oOpciones.iEscenaOpcion2 = 10;
+					oOpciones.iEscenaOpcion3 = 0;
 					oOpciones.iEscenaActual = 14;
 					oOpciones.iSonidoReproducir = 19;
 					bRepetir = false;
@@ -384,6 +389,7 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					oOpciones.sOpcion3 = "";
 					oOpciones.iEscenaOpcion1 = 9;
 					oOpciones.iEscenaOpcion2 = 10;
+					oOpciones.iEscenaOpcion3 = 0;
 					oOpciones.iEscenaActual = 2;
 					oOpciones.iSonidoReproducir = 20;
 					bRepetir = false;
@@ -396,6 +402,7 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 					oOpciones.sOpcion3 = "";
 					oOpciones.iEscenaOpcion1 = 9;
 					oOpciones.iEscenaOpcion2 = 10;
+					oOpciones.iEscenaOpcion3 = 0;
 					oOpciones.iEscenaActual = 15;
 					oOpciones.iSonidoReproducir = 21;
 					bRepetir = false;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -58,9 +59,9 @@ public class Pruebas
 		Motor oMotor = fJugar("0", "tap");
 		Assert.EndsWith("[imagen: Escenario 0]\n[sonido: Narracion 0]", oMotor.fEstado());
 		oMotor.fGestos("tap");
-		Assert.Contains(oMotor.oEscena.GetComponent<SpriteRenderer>().sprite.name, new[] { "Escenario 1", "Escenario 2", "Escenario 3" });
-		Assert.Contains(AudioSource.oClipIniciado.name, new[] { "Narracion 1", "Narracion 2", "Narracion 3", "Narracion 5" });
-		Assert.Contains(GUI.oEtiquetas, sEtiqueta => sEtiqueta.StartsWith("El camion Choco") || sEtiqueta.StartsWith("Una persona con aspecto sospechoso"));
+		Assert.Contains(oMotor.oEscena.GetComponent<SpriteRenderer>().sprite.name, new[] { "Escenario 1", "Escenario 2", "Escenario 3", "Escenario 4" });
+		Assert.Contains(AudioSource.oClipIniciado.name, new[] { "Narracion 1", "Narracion 2", "Narracion 3", "Narracion 4", "Narracion 5" });
+		Assert.Contains(GUI.oEtiquetas, sEtiqueta => sEtiqueta.StartsWith("El camion") || sEtiqueta.StartsWith("Una persona con aspecto sospechoso"));
 	}
 
 	[Fact]
@@ -122,13 +123,22 @@ public class Pruebas
 	[Fact]
 	public void ChoqueYAsaltoNoSeRepitenEnUnJuego()
 	{
-		for (int i = 0; i < 100; i++)
+		// Four bus rides a game: once crash and assault have happened, the bus not stopping is left.
+		Assert.True(Task.Run(() =>
 		{
-			cCrearSiguientesNiveles oNiveles = new cCrearSiguientesNiveles();
-			bool bPrimeroChoque = oNiveles.fRegresarSiguientenivel(1).iSonidoReproducir <= 2;
-			bool bSegundoChoque = oNiveles.fRegresarSiguientenivel(1).iSonidoReproducir <= 2;
-			Assert.NotEqual(bPrimeroChoque, bSegundoChoque);
-		}
+			for (int i = 0; i < 100; i++)
+			{
+				cCrearSiguientesNiveles oNiveles = new cCrearSiguientesNiveles();
+				List<int> oSonidos = new List<int>();
+				for (int iViaje = 0; iViaje < 4; iViaje++)
+				{
+					oSonidos.Add(oNiveles.fRegresarSiguientenivel(1).iSonidoReproducir);
+				}
+				Assert.True(oSonidos.FindAll(iSonido => iSonido <= 2).Count <= 1);
+				Assert.True(oSonidos.FindAll(iSonido => iSonido == 3 || iSonido == 5).Count <= 1);
+				Assert.Contains(4, oSonidos);
+			}
+		}).Wait(10000));
 	}
 
 	[Fact]
