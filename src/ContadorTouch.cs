@@ -29,8 +29,8 @@ public class ContadorTouch : MonoBehaviour {
 			}
 
 			int i=0;
-			Touch _TOuch = Input.GetTouch(i);
-			if(_TOuch.phase == TouchPhase.Began)
+			Touch oTouch = Input.GetTouch(i);
+			if(oTouch.phase == TouchPhase.Began)
 			{
 
 				sTexto = "touch";

@@ -42,8 +42,8 @@ public class MenuPrincipal : MonoBehaviour {
 			}
 			
 			int i=0;
-			Touch _TOuch = Input.GetTouch(i);
-			if(_TOuch.phase == TouchPhase.Began)
+			Touch oTouch = Input.GetTouch(i);
+			if(oTouch.phase == TouchPhase.Began)
 			{
 				iTotalTiempoTouch = Time.time;
 				
