@@ -13,7 +13,7 @@ public class cMaster : MonoBehaviour {
 	private float fTouchInicial = 0.0f;
 	private int iTotalTouches = 0;
 	private bool bHizoTap = false;
-	private float iTotalTiempoTouch = 0.0f;
+	private float fTotalTiempoTouch = 0.0f;
 
 	private cCrearSiguientesNiveles oCreacionSiguientesNiveles ;
 	public AudioSource[] audInstrucciones;
@@ -71,7 +71,7 @@ public class cMaster : MonoBehaviour {
 				iTotalTouches = 0;
 				bHizoTap = true;
 				fTouchInicial = Time.time;
-				iTotalTiempoTouch = 0;
+				fTotalTiempoTouch = 0;
 
 			}
 
@@ -79,15 +79,15 @@ public class cMaster : MonoBehaviour {
 			Touch oTouch = Input.GetTouch(i);
 			if(oTouch.phase == TouchPhase.Began)
 			{
-				iTotalTiempoTouch = Time.time;
+				fTotalTiempoTouch = Time.time;
 
 				i++;
 			}
 			else if(Input.GetTouch(i).phase == TouchPhase.Ended)
 			{
 				iTotalTouches++;
-				iTotalTiempoTouch = Time.time - iTotalTiempoTouch;
-				if(iTotalTiempoTouch > 1.8f)
+				fTotalTiempoTouch = Time.time - fTotalTiempoTouch;
+				if(fTotalTiempoTouch > 1.8f)
 				{
 
 					bActivarAyudaAuditiva = !bActivarAyudaAuditiva;

@@ -8,7 +8,7 @@ public class MenuPrincipal : MonoBehaviour {
 	private float fTouchInicial = 0.0f;
 	private int iTotalTouches = 0;
 	private bool bHizoTap = false;
-	private float iTotalTiempoTouch = 0.0f;
+	private float fTotalTiempoTouch = 0.0f;
 
 	private cCrearSiguientesNiveles oCreacionSiguientesNiveles ;
 	public AudioSource[] audInstrucciones;
@@ -37,7 +37,7 @@ public class MenuPrincipal : MonoBehaviour {
 				iTotalTouches = 0;
 				bHizoTap = true;
 				fTouchInicial = Time.time;
-				iTotalTiempoTouch = 0;
+				fTotalTiempoTouch = 0;
 				
 			}
 			
@@ -45,7 +45,7 @@ public class MenuPrincipal : MonoBehaviour {
 			Touch oTouch = Input.GetTouch(i);
 			if(oTouch.phase == TouchPhase.Began)
 			{
-				iTotalTiempoTouch = Time.time;
+				fTotalTiempoTouch = Time.time;
 				
 				i++;
 			}
@@ -54,8 +54,8 @@ public class MenuPrincipal : MonoBehaviour {
 				iTotalTouches++;
 				// Turns the stored start time into the hold length, so a release after more than
 				// 1.8 seconds counts as a long press.
-				iTotalTiempoTouch = Time.time - iTotalTiempoTouch;
-				if(iTotalTiempoTouch > 1.8f)
+				fTotalTiempoTouch = Time.time - fTotalTiempoTouch;
+				if(fTotalTiempoTouch > 1.8f)
 				{
 					
 					bActivarAyudaAuditiva = !bActivarAyudaAuditiva;
