@@ -187,7 +187,6 @@ public class cCrearSiguientesNiveles : MonoBehaviour {
 				bRepetir = false;
 
 
-				bRepetir = false;
 				break;
 			// Rolls 0 to 5 mean no answer, 6 and 7 a refusal, 8 and 9 a ride to the centre.
 			case 3:	iTemp = Random.Range(0, 10);
